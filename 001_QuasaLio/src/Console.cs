@@ -79,7 +79,7 @@ public class Console : MonoBehaviour, ILoggable, IInitializable, IResettable
 	{
 		this.Log ("Initialize()");
 		_initializedCallback = initializedCallback;
-		_view.Startup ("Prefabs/ConsoleV", ViewReady, async:true);
+		_view.Startup ("Prefabs/ConsoleV", ViewReady, useResources:true);
 	}
 	#region MonoBehaviour overrides
 

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using iGUI;
 
 public class PlayerLevelUpScreenGS : GameState
 {

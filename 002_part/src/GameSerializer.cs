@@ -786,17 +786,18 @@ public sealed partial class GameSerializer : TypeModel
             {
                 // Each difficulty is written unpacked, one Variant header per element.
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                // The enum is mapped explicitly to its wire number: Normal 0, Elite 1, Master 2.
-                // Renumbering the enum in code does not change the wire values.
+                // The enum is mapped explicitly to its wire number: EASYDIFFICULTY 0,
+                // MEDIUMDIFFICULTY 1, HARDDIFFICULTY 2. Renumbering the enum in code does not
+                // change the wire values.
                 switch (item2)
                 {
-                    case Protos.Difficulty.Normal:
+                    case Protos.Difficulty.EASYDIFFICULTY:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Protos.Difficulty.Elite:
+                    case Protos.Difficulty.MEDIUMDIFFICULTY:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Protos.Difficulty.Master:
+                    case Protos.Difficulty.HARDDIFFICULTY:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
                     default:
@@ -902,19 +903,19 @@ public sealed partial class GameSerializer : TypeModel
                             {
                                 List<Protos.Difficulty> list6 = list5;
                                 raw = source.ReadInt32();
-                                // The wire number maps back to the enum: 0 Normal, 1 Elite, 2
-                                // Master. Any other number throws, so an unknown difficulty fails
-                                // the whole read rather than being dropped.
+                                // The wire number maps back to the enum: 0 EASYDIFFICULTY, 1
+                                // MEDIUMDIFFICULTY, 2 HARDDIFFICULTY. Any other number throws, so an
+                                // unknown difficulty fails the whole read rather than being dropped.
                                 switch (raw)
                                 {
                                     case 0:
-                                        item4 = Protos.Difficulty.Normal;
+                                        item4 = Protos.Difficulty.EASYDIFFICULTY;
                                         break;
                                     case 1:
-                                        item4 = Protos.Difficulty.Elite;
+                                        item4 = Protos.Difficulty.MEDIUMDIFFICULTY;
                                         break;
                                     case 2:
-                                        item4 = Protos.Difficulty.Master;
+                                        item4 = Protos.Difficulty.HARDDIFFICULTY;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(Protos.Difficulty), raw);
@@ -936,13 +937,13 @@ public sealed partial class GameSerializer : TypeModel
                                 switch (raw)
                                 {
                                     case 0:
-                                        item4 = Protos.Difficulty.Normal;
+                                        item4 = Protos.Difficulty.EASYDIFFICULTY;
                                         break;
                                     case 1:
-                                        item4 = Protos.Difficulty.Elite;
+                                        item4 = Protos.Difficulty.MEDIUMDIFFICULTY;
                                         break;
                                     case 2:
-                                        item4 = Protos.Difficulty.Master;
+                                        item4 = Protos.Difficulty.HARDDIFFICULTY;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(Protos.Difficulty), raw);

@@ -1,0 +1,9 @@
+/// <summary>
+/// The kind of battle being played.
+/// </summary>
+public enum BattleMode
+{
+    PVE,
+    PVP,
+    PVP_EVENT
+}

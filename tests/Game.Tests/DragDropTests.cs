@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using iGUI;
+using UnityEngine;
+using Xunit;
+
+public class DragDropTests
+{
+    private static iGUIElement Element(string name, float x, float y, float w, float h)
+    {
+        var element = new GameObject(name).AddComponent<iGUIButton>();
+        element.positionAndSize = new Rect(x, y, w, h);
+        return element;
+    }
+
+    private static void Touch(float x, float y)
+    {
+        Input.SetTouches(new Vector2(x, y));
+        EngineHost.Frame();
+    }
+
+    [Fact]
+    public void MouseDragMovesTheElementFromTheFrameAfterThePressAndDropsIt()
+    {
+        EngineHost.Reset();
+        Application.isEditor = true;
+        Screen.width = 1000;
+        Screen.height = 800;
+        DragDropManager manager = DragDropManager.Instance;
+        // Pixels bottom-up: the drag rect spans x 100..200, y 400..480; the drop rect x 500..700, y 600..760.
+        iGUIElement drag = Element("Unit", 0.1f, 0.5f, 0.1f, 0.1f);
+        iGUIElement drop = Element("Slot", 0.5f, 0.25f, 0.2f, 0.2f);
+        int begins = 0, objectBegins = 0;
+        var moves = new List<Vector3>();
+        iGUIElement dropped = null, received = null;
+        manager.onDragBegin = () => begins++;
+        manager.RegisterDragObj("unit", drag, () => objectBegins++, to => moves.Add(to), target => dropped = target);
+        manager.RegisterDropObject("slot", drop, null, null, what => received = what);
+
+        Input.mousePosition = new Vector3(150, 440, 0);
+        Input.SetMouseButton(0, true);
+        EngineHost.Frame();
+        // The drag begins before the hit test picks the target: no per-object begin, no move yet.
+        Assert.Equal((1, 0), (begins, objectBegins));
+        Assert.Equal(0.1f, drag.positionAndSize.x);
+
+        Input.mousePosition = new Vector3(600, 600, 0);
+        EngineHost.Frame();
+        // The top-left corner goes 60 px left of and above the pointer: (540, 660) px.
+        Assert.Equal(new Vector3(600, 600, 0), Assert.Single(moves));
+        Assert.Equal(0.54f, drag.positionAndSize.x, 4);
+        Assert.Equal(0.175f, drag.positionAndSize.y, 4);
+
+        Input.SetMouseButton(0, false);
+        EngineHost.Frame();
+        Assert.Same(drop, dropped);
+        Assert.Same(drag, received);
+        Assert.Equal(1, begins);
+    }
+
+    [Fact]
+    public void TouchDropReportsNullForMissedZonesAndTheNextPressPicksAgain()
+    {
+        EngineHost.Reset();
+        Screen.width = 1000;
+        Screen.height = 800;
+        DragDropManager manager = DragDropManager.Instance;
+        iGUIElement drag = Element("Unit", 0.1f, 0.5f, 0.1f, 0.1f);
+        iGUIElement hit = Element("Hit", 0.5f, 0.25f, 0.2f, 0.2f);
+        iGUIElement missed = Element("Missed", 0f, 0f, 0.1f, 0.1f);
+        var dropped = new List<iGUIElement>();
+        bool missedCalled = false;
+        int ends = 0;
+        manager.onDragEnd = () => ends++;
+        manager.RegisterDragObj("unit", drag, null, null, target => dropped.Add(target));
+        manager.RegisterDropObject("hit", hit, null, null, what => { });
+        manager.RegisterDropObject("missed", missed, null, null, what => missedCalled = true);
+        manager.RegisterDropObject("none", null);
+
+        Touch(150, 440);
+        Touch(600, 600);
+        Input.SetTouches();
+        EngineHost.Frame();
+        Assert.Equal(new iGUIElement[] { hit, null }, dropped);
+        Assert.False(missedCalled);
+        Assert.Equal(1, ends);
+
+        // A press beside every element holds no target, so nothing moves.
+        Touch(900, 100);
+        Touch(300, 300);
+        Assert.Equal(0.54f, drag.positionAndSize.x, 4);
+    }
+}
