@@ -51,7 +51,7 @@ public abstract class TaskBase
                     succeeded = response.IsSuccessStatusCode;
                 }
             }
-        } catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException) { System.Console.Error.WriteLine("DBG " + e);
+        } catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException) {
             succeeded = false;
         }
 

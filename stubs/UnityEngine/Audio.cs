@@ -41,14 +41,12 @@ namespace UnityEngine
         public AudioClip clip;
         private float _playingUntil = -1f;
 
+        /// <summary>
+        /// Plays the clip from its start.
+        /// </summary>
         public void Play()
         {
-            PlayOneShot(clip);
-        }
-
-        public void PlayOneShot(AudioClip audioClip)
-        {
-            _playingUntil = Math.Max(_playingUntil, Time.time + audioClip.length);
+            _playingUntil = Time.time + clip.length;
         }
 
         public bool isPlaying

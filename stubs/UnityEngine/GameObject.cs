@@ -13,10 +13,6 @@ namespace UnityEngine
         private bool _activeSelf = true;
         private readonly Transform _transform;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name) : this(name, false)
         {
         }

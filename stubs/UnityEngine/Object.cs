@@ -24,11 +24,6 @@ namespace UnityEngine
             return Scene.Instantiate(original);
         }
 
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return (T)Scene.Instantiate(original);
-        }
-
         /// <summary>
         /// The object goes at the end of the frame.
         /// </summary>
@@ -103,11 +98,6 @@ namespace UnityEngine
         public override int GetHashCode()
         {
             return base.GetHashCode();
-        }
-
-        public override string ToString()
-        {
-            return name + " (" + GetType().Name + ")";
         }
     }
 }

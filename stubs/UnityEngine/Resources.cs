@@ -59,7 +59,7 @@ namespace UnityEngine
                         return prefab;
                     }
                 case ".png":
-                    asset = Texture2D.FromPng(File.ReadAllBytes(file));
+                    asset = new Texture2D();
                     break;
                 case ".wav":
                     asset = AudioClip.FromWav(File.ReadAllBytes(file));

@@ -41,11 +41,6 @@ namespace UnityEngine
             get { return children.Count; }
         }
 
-        public Transform GetChild(int index)
-        {
-            return children[index];
-        }
-
         /// <summary>
         /// Rotation in degrees about x, y and z, each in [0, 360).
         /// </summary>

@@ -106,7 +106,7 @@ public class RpcTests : IDisposable
                 ev.AddEventHandler(task, Delegate.CreateDelegate(ev.EventHandlerType, handler.Target, handler.Method));
                 task.Start();
 
-                var received = server.Received.Last(); System.Console.Error.WriteLine("DBG " + call.Name + " " + string.Join(",", server.Received.Select(c => c.Method)));
+                var received = server.Received.Last();
                 Assert.Equal(service + "/" + call.Name, received.Service + "/" + received.Method);
                 Assert.Same(task, succeeded);
                 object result = task.GetType().GetProperty("Result").GetValue(task);
