@@ -4,6 +4,5 @@
 public enum BattleMode
 {
     PVE,
-    PVP,
     PVP_EVENT
 }

@@ -18,12 +18,6 @@ namespace UnityEngine
             get { return owner.transform; }
         }
 
-        public override string name
-        {
-            get { return owner.name; }
-            set { owner.name = value; }
-        }
-
         public T GetComponent<T>()
         {
             return owner.GetComponent<T>();

@@ -9,7 +9,7 @@ namespace UnityEngine
         private string _name = "";
         internal bool destroyed;
 
-        public virtual string name
+        public string name
         {
             get { return _name; }
             set { _name = value; }
@@ -83,11 +83,6 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b)
         {
             return !(a == b);
-        }
-
-        public static implicit operator bool(Object obj)
-        {
-            return obj != null;
         }
 
         public override bool Equals(object other)

@@ -7,7 +7,6 @@ namespace UnityEngine
 {
     public enum Space
     {
-        World,
         Self
     }
 
@@ -36,11 +35,6 @@ namespace UnityEngine
             }
         }
 
-        public int childCount
-        {
-            get { return children.Count; }
-        }
-
         /// <summary>
         /// Rotation in degrees about x, y and z, each in [0, 360).
         /// </summary>
@@ -52,7 +46,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Turns by the given degrees about each axis. The angles are added, which is exact for a
-        /// turn about one axis; both spaces turn the same way here.
+        /// turn about one axis.
         /// </summary>
         public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
         {

@@ -41,7 +41,8 @@ public class CombatGridTests
 
         grid.ClearAllPlayerUnitsFromGrid();
         EngineHost.Frame();
-        Assert.Equal(0, first.transform.childCount + grid.PlayerGiantPosition.transform.childCount);
+        Assert.Empty(first.transform);
+        Assert.Empty(grid.PlayerGiantPosition.transform);
         Assert.True(first != null);
 
         grid.HideOpponentPositions();
@@ -73,7 +74,7 @@ public class CombatGridTests
         grid.PlayerPositions = new[] { later };
         grid.ClearAllPlayerUnitsFromGrid();
         EngineHost.Frame();
-        Assert.Equal(0, later.transform.childCount);
+        Assert.Empty(later.transform);
     }
 
     [Fact]
