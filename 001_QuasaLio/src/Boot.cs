@@ -6,10 +6,17 @@ using UnityEngine;
 /// </summary>
 public class Boot : MonoBehaviour
 {
+    /// <summary>
+    /// The handler of the console made by the last start; a reboot's start replaces it.
+    /// </summary>
+    private static Application.LogCallback _logHandler;
+
     void Start()
     {
         Console.Instance.Initialize();
-        Application.logMessageReceived += Console.Instance.UnityLogResponse;
+        Application.logMessageReceived -= _logHandler;
+        _logHandler = Console.Instance.UnityLogResponse;
+        Application.logMessageReceived += _logHandler;
         _ = DragDropManager.Instance;
     }
 }
