@@ -53,13 +53,8 @@ public static class Transition
     private static void Fade(iGUIElement element, float from, float to, Action onDone, float seconds)
     {
         FadeOp fadeOp = new FadeOp();
-        fadeOp.OnFinish = () =>
-        {
-            if (onDone != null)
-            {
-                onDone();
-            }
-        };
+        // As View does: an empty action stands in for a null onDone, so OnFinish is never null.
+        fadeOp.OnFinish = onDone ?? (() => { });
         fadeOp.Start(
             from,
             to,
