@@ -54,13 +54,13 @@ public class DragDropManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The rect origin is the element's top-left corner in bottom-up screen pixels, yet
-    /// Rect.Contains treats y as the minimum, so the tested area spans upward from that corner.
+    /// The element's own area in bottom-up screen pixels: the rect origin is its bottom-left
+    /// corner, as Rect.Contains treats y as the minimum.
     /// </summary>
     public static Rect GetElementRect( iGUIElement ele )
     {
         Rect rect = ele.positionAndSize;
-        float invertedPosition = 1f - rect.y;
+        float invertedPosition = 1f - rect.y - rect.height;
         float x = rect.x * Screen.width;
         float y = invertedPosition * Screen.height;
         float w = rect.width * Screen.width;
@@ -158,10 +158,6 @@ public class DragDropManager : MonoBehaviour
             if ( UnityEngine.Input.GetMouseButton(0) )
             {
                 Vector3 mousePos = UnityEngine.Input.mousePosition;
-                // Drag begins on the first frame the button is down, before the hit test below
-                // picks _dragObj, so the per-object onDragBegin fires only if a target was already
-                // set.
-                CheckInput( UnityEngine.Input.GetMouseButton( 0 ), UnityEngine.Input.mousePosition );
                 // When several draggable rects overlap the pointer, the last one in dictionary
                 // order wins.
                 foreach ( var dragableObj in _dragObjDict )
@@ -172,6 +168,8 @@ public class DragDropManager : MonoBehaviour
                         _dragObj = dragableObj.Value;
                     }
                 }
+                // The hit test above picks _dragObj before the drag begins, so its onDragBegin fires.
+                CheckInput( UnityEngine.Input.GetMouseButton( 0 ), UnityEngine.Input.mousePosition );
             }
             else
             {
@@ -183,8 +181,6 @@ public class DragDropManager : MonoBehaviour
             if ( UnityEngine.Input.touchCount > 0 )
             {   
                 Vector3 touchPos = new Vector3( UnityEngine.Input.GetTouch( 0 ).position.x, UnityEngine.Input.GetTouch( 0 ).position.y, 0.0f );
-                
-                CheckInput( ( UnityEngine.Input.touchCount > 0 ), touchPos );
 
                 foreach ( var dragableObj in _dragObjDict )
                 {
@@ -194,6 +190,8 @@ public class DragDropManager : MonoBehaviour
                         _dragObj = dragableObj.Value;
                     }
                 }                                
+
+                CheckInput( ( UnityEngine.Input.touchCount > 0 ), touchPos );
             }
             else
             {

@@ -19,14 +19,14 @@ public class DragDropTests
     }
 
     [Fact]
-    public void MouseDragMovesTheElementFromTheFrameAfterThePressAndDropsIt()
+    public void MousePressOnTheElementPicksItAndTheDragDropsIt()
     {
         EngineHost.Reset();
         Application.isEditor = true;
         Screen.width = 1000;
         Screen.height = 800;
         DragDropManager manager = DragDropManager.Instance;
-        // Pixels bottom-up: the drag rect spans x 100..200, y 400..480; the drop rect x 500..700, y 600..760.
+        // Pixels bottom-up: the drag element covers x 100..200, y 320..400; the drop zone x 500..700, y 440..600.
         iGUIElement drag = Element("Unit", 0.1f, 0.5f, 0.1f, 0.1f);
         iGUIElement drop = Element("Slot", 0.5f, 0.25f, 0.2f, 0.2f);
         int begins = 0, objectBegins = 0;
@@ -36,25 +36,25 @@ public class DragDropTests
         manager.RegisterDragObj("unit", drag, () => objectBegins++, to => moves.Add(to), target => dropped = target);
         manager.RegisterDropObject("slot", drop, null, null, what => received = what);
 
-        Input.mousePosition = new Vector3(150, 440, 0);
+        Input.mousePosition = new Vector3(150, 330, 0);
         Input.SetMouseButton(0, true);
         EngineHost.Frame();
-        // The drag begins before the hit test picks the target: no per-object begin, no move yet.
-        Assert.Equal((1, 0), (begins, objectBegins));
+        // The press picks the element before the drag begins; it moves from the next frame on.
+        Assert.Equal((1, 1), (begins, objectBegins));
         Assert.Equal(0.1f, drag.positionAndSize.x);
 
-        Input.mousePosition = new Vector3(600, 600, 0);
+        Input.mousePosition = new Vector3(600, 500, 0);
         EngineHost.Frame();
-        // The top-left corner goes 60 px left of and above the pointer: (540, 660) px.
-        Assert.Equal(new Vector3(600, 600, 0), Assert.Single(moves));
+        // The top-left corner goes 60 px left of and above the pointer: (540, 560) px.
+        Assert.Equal(new Vector3(600, 500, 0), Assert.Single(moves));
         Assert.Equal(0.54f, drag.positionAndSize.x, 4);
-        Assert.Equal(0.175f, drag.positionAndSize.y, 4);
+        Assert.Equal(0.3f, drag.positionAndSize.y, 4);
 
         Input.SetMouseButton(0, false);
         EngineHost.Frame();
         Assert.Same(drop, dropped);
         Assert.Same(drag, received);
-        Assert.Equal(1, begins);
+        Assert.Equal((1, 1), (begins, objectBegins));
     }
 
     [Fact]
@@ -76,16 +76,17 @@ public class DragDropTests
         manager.RegisterDropObject("missed", missed, null, null, what => missedCalled = true);
         manager.RegisterDropObject("none", null);
 
-        Touch(150, 440);
-        Touch(600, 600);
+        Touch(150, 390);
+        Touch(600, 500);
         Input.SetTouches();
         EngineHost.Frame();
         Assert.Equal(new iGUIElement[] { hit, null }, dropped);
         Assert.False(missedCalled);
         Assert.Equal(1, ends);
 
-        // A press beside every element holds no target, so nothing moves.
-        Touch(900, 100);
+        // A press just above the moved element's top edge (560 px) is beside every element: it
+        // holds no target, so nothing moves.
+        Touch(590, 570);
         Touch(300, 300);
         Assert.Equal(0.54f, drag.positionAndSize.x, 4);
     }
