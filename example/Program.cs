@@ -1,6 +1,6 @@
 // Plays the engine's part and no more: loads the game's start component as the engine loads the
 // first scene, runs frames at a steady 30 a second as a player, routes standard input to the
-// console and prints what the console's text area adds.
+// console (or taps the screen) and prints what the console's text area adds.
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Threading;
@@ -46,6 +46,11 @@ public static class Program
                 {
                     Input.PressKey(KeyCode.BackQuote);
                 }
+                else if (line.Trim() == "*")
+                {
+                    // A tap: one finger on the middle of the screen for one frame.
+                    Input.SetTouches(new Vector2(Screen.width / 2f, Screen.height / 2f));
+                }
                 else
                 {
                     var elements = Object.FindObjectOfType<ConsoleElements>();
@@ -61,6 +66,7 @@ public static class Program
             if (!EngineHost.Paused)
             {
                 EngineHost.Frame(FrameTime);
+                Input.SetTouches();
             }
 
             var consoleElements = Object.FindObjectOfType<ConsoleElements>();

@@ -1,6 +1,8 @@
 // Stand-in for the Unity player's frame loop: the host's part calls Frame to step the game; Reset
-// starts a clean engine. Together with Scene it lets the game's code run.
+// starts a clean engine; an exception on a worker thread is written out, as the player does.
+// Together with Scene it lets the game's code run.
 using System;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace UnityEngine
@@ -8,6 +10,19 @@ namespace UnityEngine
     public static class EngineHost
     {
         private static int _mainThreadId = Environment.CurrentManagedThreadId;
+
+        /// <summary>
+        /// As Unity's player does, an exception thrown on a worker thread is written to standard
+        /// error and the game goes on.
+        /// </summary>
+        static EngineHost()
+        {
+            ExceptionHandling.SetUnhandledExceptionHandler(e =>
+            {
+                System.Console.Error.WriteLine(e);
+                return true;
+            });
+        }
 
         /// <summary>
         /// Set by Debug.Break; the host stops stepping frames while it is set.

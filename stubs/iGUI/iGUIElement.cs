@@ -151,11 +151,22 @@ namespace iGUI
             return true;
         }
 
+        /// <summary>
+        /// Calls an event callback; an exception it throws is logged, as the engine does for a
+        /// script's UI event handler, and the game goes on.
+        /// </summary>
         protected void Raise(iGUIEventCallback callback)
         {
             if (callback != null)
             {
-                callback(this);
+                try
+                {
+                    callback(this);
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
             }
         }
     }

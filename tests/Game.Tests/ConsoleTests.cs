@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Net;
-using System.Reflection;
 using iGUI;
 using UnityEngine;
 using Xunit;
@@ -31,8 +30,10 @@ public class ConsoleTests
         elements.InputBox.PressEnter();
     }
 
-    [Fact]
-    public void TypedCommandsRunFromTheStart()
+    /// <summary>
+    /// A fresh engine started as the engine starts the game, a second of frames later.
+    /// </summary>
+    private static ConsoleElements StartGame()
     {
         if (Console.IsInitialized)
         {
@@ -42,7 +43,13 @@ public class ConsoleTests
         Application.isEditor = true;
         new GameObject("Boot").AddComponent<Boot>();
         EngineHost.Frames(60);
-        var elements = UnityEngine.Object.FindObjectOfType<ConsoleElements>();
+        return UnityEngine.Object.FindObjectOfType<ConsoleElements>();
+    }
+
+    [Fact]
+    public void TypedCommandsRunFromTheStart()
+    {
+        var elements = StartGame();
         var root = elements.GetComponent<iGUIRoot>();
         Assert.False(root.enabled);
         Input.PressKey(KeyCode.BackQuote);
@@ -69,8 +76,11 @@ public class ConsoleTests
 
         Assert.Equal("hi", got);
         Assert.Contains("'echo' is already registered", elements.ConsoleTextArea.value);
-        Assert.Throws<TargetParameterCountException>(() => Type(elements, "echo"));
-        Assert.Throws<TargetParameterCountException>(() => Type(elements, "echo a b"));
+        // A wrong word count throws in the command's call: it is logged and the console goes on.
+        Type(elements, "echo a b");
+        Assert.Contains("<color=red>Exception: TargetParameterCountException", elements.ConsoleTextArea.value);
+        Type(elements, "echo again");
+        Assert.Equal("again", got);
     }
 
     [Fact]
@@ -91,7 +101,26 @@ public class ConsoleTests
     }
 
     [Fact]
-    public void OutsideTheEditorEachMessageReachesTheLogServer()
+    public void ATapOnTheConnectionErrorRestartsTheGame()
+    {
+        var before = StartGame();
+        MessageManager.Instance.ShowConnectionErrorMessage(LC.Reboot);
+
+        Input.SetTouches(new Vector2(10, 10));
+        EngineHost.Frame();
+        Input.SetTouches();
+        EngineHost.Frames(60);
+        var elements = UnityEngine.Object.FindObjectOfType<ConsoleElements>();
+        Assert.NotSame(before, elements);
+        Assert.False(elements.GetComponent<iGUIRoot>().enabled);
+        Input.PressKey(KeyCode.BackQuote);
+        EngineHost.Frame();
+        Type(elements, "help");
+        Assert.Equal("> help\nhelp\nclear\n", elements.ConsoleTextArea.value);
+    }
+
+    [Fact]
+    public void OutsideTheEditorEachMessageReachesTheLogServerAndNoneOfTheSendersOwn()
     {
         var received = new BlockingCollection<string>();
         var server = new LogServer(IPAddress.Loopback, LogServer.Port);
@@ -100,19 +129,31 @@ public class ConsoleTests
         try
         {
             StartConsole(isEditor: false);
-            Debug.LogWarning("forwarded");
-
-            string message;
-            do
+            for (int line = 0; line < 20; line++)
             {
-                Assert.True(received.TryTake(out message, TimeSpan.FromSeconds(10)));
+                Debug.LogWarning("forwarded");
             }
-            while (!message.Contains("forwarded"));
-            Assert.StartsWith("Warning: forwarded", message);
+
+            // Waits for the 20 lines, then a second more for stray ones.
+            int forwarded = 0;
+            string message;
+            while (received.TryTake(out message, TimeSpan.FromSeconds(forwarded < 20 ? 10 : 1)))
+            {
+                Assert.DoesNotContain("connected finished", message);
+                Assert.DoesNotContain("send Log length", message);
+                forwarded += message.StartsWith("Warning: forwarded") ? 1 : 0;
+            }
+            Assert.Equal(20, forwarded);
         }
         finally
         {
             server.Stop();
+        }
+
+        // With no log server, a refused connect is logged and the logging code goes on.
+        for (int line = 0; line < 20; line++)
+        {
+            Debug.LogWarning("refused");
         }
     }
 }
