@@ -327,10 +327,15 @@ public class Console : MonoBehaviour, ILoggable, IInitializable, IResettable
             return;
         }
 
-        // Arguments stay strings and are passed as one array, so DynamicInvoke only succeeds when
-        // the registered delegate takes exactly that many string parameters. A typed parameter or
-        // a different word count throws here instead of printing "Bad command or file name".
-        commandMethod.DynamicInvoke(args);
+        // Each word is converted to the type of the parameter it fills, so typed commands run. A
+        // different word count throws here instead of printing "Bad command or file name".
+        var parameters = commandMethod.GetType().GetMethod("Invoke").GetParameters();
+        object[] typedArgs = new object[args.Length];
+        for (int i = 0; i < args.Length && i < parameters.Length; i++)
+        {
+            typedArgs[i] = Convert.ChangeType(args[i], parameters[i].ParameterType, System.Globalization.CultureInfo.InvariantCulture);
+        }
+        commandMethod.DynamicInvoke(typedArgs);
     }
 
 	public void UnityLogResponse(string logString, string stackTrace, LogType logType)
@@ -402,9 +407,8 @@ public class Console : MonoBehaviour, ILoggable, IInitializable, IResettable
         // update the irregular triggering timer (to prevent console from opening multiple times when shaking)
         if (_shakeTimeout > 0)
 		{
-            // This is decremented by the fixed step rather than the frame time, so the real delay
-            // depends on frame rate. Key toggling below is also blocked while it is positive.
-            _shakeTimeout -= Time.fixedDeltaTime;
+            // Key toggling below is also blocked while it is positive.
+            _shakeTimeout -= Time.deltaTime;
             return;
         }
             

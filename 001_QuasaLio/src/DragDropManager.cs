@@ -159,11 +159,11 @@ public class DragDropManager : MonoBehaviour
             {
                 Vector3 mousePos = UnityEngine.Input.mousePosition;
                 // When several draggable rects overlap the pointer, the last one in dictionary
-                // order wins.
+                // order wins. A drag under way keeps its element.
                 foreach ( var dragableObj in _dragObjDict )
                 {
                     Rect rect = GetElementRect( dragableObj.Value.obj );
-                    if ( rect.Contains( new Vector2( mousePos.x, mousePos.y ) ) )
+                    if ( !_isDragging && rect.Contains( new Vector2( mousePos.x, mousePos.y ) ) )
                     {
                         _dragObj = dragableObj.Value;
                     }
@@ -185,7 +185,7 @@ public class DragDropManager : MonoBehaviour
                 foreach ( var dragableObj in _dragObjDict )
                 {
                     Rect rect = GetElementRect( dragableObj.Value.obj );                    
-                    if ( rect.Contains( new Vector2( touchPos.x, touchPos.y ) ) )
+                    if ( !_isDragging && rect.Contains( new Vector2( touchPos.x, touchPos.y ) ) )
                     { 
                         _dragObj = dragableObj.Value;
                     }
@@ -236,12 +236,14 @@ public class DragDropManager : MonoBehaviour
     {
         if ( _dragObj != null )
         {
-            // Each drop zone that does not contain the element calls the drag callback with null,
-            // so with several zones it may get both a hit and several nulls, in dictionary order.
+            // The drag callback gets each drop zone that contains the element, or null once when
+            // none does.
+            bool dropped = false;
             foreach ( var dropObj in _dropObjDict )
             {
                 if ( isDragObjectInDropContainer( _dragObj.obj, dropObj.Value.obj ) )
                 {
+                    dropped = true;
                     if ( _dragObj.onDragEnd != null )
                     {
                         _dragObj.onDragEnd( dropObj.Value.obj );
@@ -252,13 +254,10 @@ public class DragDropManager : MonoBehaviour
                         dropObj.Value.onDragEnd( _dragObj.obj );
                     }
                 }
-                else
-                {
-                    if ( _dragObj.onDragEnd != null )
-                    {
-                        _dragObj.onDragEnd( null );
-                    }
-                }
+            }
+            if ( !dropped && _dragObj.onDragEnd != null )
+            {
+                _dragObj.onDragEnd( null );
             }
         }
 

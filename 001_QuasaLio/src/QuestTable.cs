@@ -449,10 +449,11 @@ public class PveRewardMapStep : System.IComparable
 			{
 				return 1;
 			}
-			else
+			else if (this.StarCount < temp1.StarCount)
 			{
 				return -1;
 			}
+			return 0;
 		}
 		catch (System.Exception e)
 		{

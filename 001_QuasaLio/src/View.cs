@@ -41,9 +41,10 @@ public class View<TElements> : ILoggable where TElements : Elements {
         _useResources = useResources;
 
         if (_useResources) {
+            UnityEngine.Object prefab = UnityEngine.Resources.Load(viewPrefabName);
             OnInstantiate(
-                (GameObject)UnityEngine.Object.Instantiate(
-                    UnityEngine.Resources.Load(viewPrefabName)),
+                prefab == null ? null : (GameObject)UnityEngine.Object.Instantiate(
+                    prefab),
                 viewPrefabName);
         } else {
             // The factory name gets the prefix, e.g. "Login" becomes "ui.Login".

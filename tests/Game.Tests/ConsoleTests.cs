@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using iGUI;
 using UnityEngine;
 using Xunit;
@@ -31,7 +34,8 @@ public class ConsoleTests
     }
 
     /// <summary>
-    /// A fresh engine started as the engine starts the game, a second of frames later.
+    /// A fresh engine started as the engine starts the game, a second of frames after the console
+    /// starts (Boot makes it in the first frame).
     /// </summary>
     private static ConsoleElements StartGame()
     {
@@ -42,7 +46,7 @@ public class ConsoleTests
         EngineHost.Reset();
         Application.isEditor = true;
         new GameObject("Boot").AddComponent<Boot>();
-        EngineHost.Frames(60);
+        EngineHost.Frames(62);
         return UnityEngine.Object.FindObjectOfType<ConsoleElements>();
     }
 
@@ -81,6 +85,12 @@ public class ConsoleTests
         Assert.Contains("<color=red>Exception: TargetParameterCountException", elements.ConsoleTextArea.value);
         Type(elements, "echo again");
         Assert.Equal("again", got);
+
+        // Each word is converted to its parameter's type.
+        (string, int) set = (null, 0);
+        Console.Instance.RegisterCommand<string, int>("set", (name, value) => set = (name, value));
+        Type(elements, "set windSpeed 7");
+        Assert.Equal(("windSpeed", 7), set);
     }
 
     [Fact]
@@ -109,7 +119,7 @@ public class ConsoleTests
         Input.SetTouches(new Vector2(10, 10));
         EngineHost.Frame();
         Input.SetTouches();
-        EngineHost.Frames(60);
+        EngineHost.Frames(62);
         var elements = UnityEngine.Object.FindObjectOfType<ConsoleElements>();
         Assert.NotSame(before, elements);
         Assert.False(elements.GetComponent<iGUIRoot>().enabled);
@@ -154,6 +164,36 @@ public class ConsoleTests
         for (int line = 0; line < 20; line++)
         {
             Debug.LogWarning("refused");
+        }
+    }
+
+    [Fact]
+    public void OneSenderSendsAgainAfterARefusedConnectAndAfterASend()
+    {
+        StartConsole();
+        var sender = new QuasaLio.NetWork();
+        sender.SendMsg("refused");
+        // The refused connect closes the sender's socket.
+        var socket = (Socket)typeof(QuasaLio.NetWork).GetField("m_clientSocket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sender);
+        Assert.True(SpinWait.SpinUntil(() => socket.SafeHandle.IsClosed, TimeSpan.FromSeconds(10)));
+
+        var received = new BlockingCollection<string>();
+        var server = new LogServer(IPAddress.Loopback, LogServer.Port);
+        server.Received += received.Add;
+        server.Start();
+        try
+        {
+            string message;
+            sender.SendMsg("first");
+            Assert.True(received.TryTake(out message, TimeSpan.FromSeconds(10)));
+            Assert.Equal("first", message);
+            sender.SendMsg("second");
+            Assert.True(received.TryTake(out message, TimeSpan.FromSeconds(10)));
+            Assert.Equal("second", message);
+        }
+        finally
+        {
+            server.Stop();
         }
     }
 }

@@ -12,6 +12,17 @@ public class DragDropTests
         return element;
     }
 
+    /// <summary>
+    /// A fresh engine on a 1000x800 screen and its drag-and-drop manager.
+    /// </summary>
+    private static DragDropManager StartManager()
+    {
+        EngineHost.Reset();
+        Screen.width = 1000;
+        Screen.height = 800;
+        return DragDropManager.Instance;
+    }
+
     private static void Touch(float x, float y)
     {
         Input.SetTouches(new Vector2(x, y));
@@ -21,11 +32,8 @@ public class DragDropTests
     [Fact]
     public void MousePressOnTheElementPicksItAndTheDragDropsIt()
     {
-        EngineHost.Reset();
+        DragDropManager manager = StartManager();
         Application.isEditor = true;
-        Screen.width = 1000;
-        Screen.height = 800;
-        DragDropManager manager = DragDropManager.Instance;
         // Pixels bottom-up: the drag element covers x 100..200, y 320..400; the drop zone x 500..700, y 440..600.
         iGUIElement drag = Element("Unit", 0.1f, 0.5f, 0.1f, 0.1f);
         iGUIElement drop = Element("Slot", 0.5f, 0.25f, 0.2f, 0.2f);
@@ -60,10 +68,7 @@ public class DragDropTests
     [Fact]
     public void TouchDropReportsNullForMissedZonesAndTheNextPressPicksAgain()
     {
-        EngineHost.Reset();
-        Screen.width = 1000;
-        Screen.height = 800;
-        DragDropManager manager = DragDropManager.Instance;
+        DragDropManager manager = StartManager();
         iGUIElement drag = Element("Unit", 0.1f, 0.5f, 0.1f, 0.1f);
         iGUIElement hit = Element("Hit", 0.5f, 0.25f, 0.2f, 0.2f);
         iGUIElement missed = Element("Missed", 0f, 0f, 0.1f, 0.1f);
@@ -80,7 +85,7 @@ public class DragDropTests
         Touch(600, 500);
         Input.SetTouches();
         EngineHost.Frame();
-        Assert.Equal(new iGUIElement[] { hit, null }, dropped);
+        Assert.Equal(new iGUIElement[] { hit }, dropped);
         Assert.False(missedCalled);
         Assert.Equal(1, ends);
 
@@ -89,5 +94,27 @@ public class DragDropTests
         Touch(590, 570);
         Touch(300, 300);
         Assert.Equal(0.54f, drag.positionAndSize.x, 4);
+    }
+
+    [Fact]
+    public void ADragKeepsItsElementOverAnotherAndAMissReportsNullOnce()
+    {
+        DragDropManager manager = StartManager();
+        // Pixels bottom-up: first covers x 100..200, second x 500..600, both y 320..400.
+        iGUIElement first = Element("First", 0.1f, 0.5f, 0.1f, 0.1f);
+        iGUIElement second = Element("Second", 0.5f, 0.5f, 0.1f, 0.1f);
+        var dropped = new List<iGUIElement>();
+        manager.RegisterDragObj("first", first, null, null, target => dropped.Add(target));
+        manager.RegisterDragObj("second", second, null, null, target => dropped.Add(target));
+        manager.RegisterDropObject("left", Element("Left", 0f, 0f, 0.1f, 0.1f));
+        manager.RegisterDropObject("right", Element("Right", 0.9f, 0f, 0.1f, 0.1f));
+
+        Touch(150, 350);
+        Touch(550, 350);
+        Input.SetTouches();
+        EngineHost.Frame();
+        Assert.Equal(0.49f, first.positionAndSize.x, 4);
+        Assert.Equal(0.5f, second.positionAndSize.x);
+        Assert.Equal(new iGUIElement[] { null }, dropped);
     }
 }

@@ -17,6 +17,7 @@ public class QuestTableTests
         Assert.Equal(9, map.GetMapTotalStars());
         map.Steps.Sort();
         Assert.Equal(new[] { "r3", "r6", "r9" }, map.Steps.Select(step => step.RewardId));
+        Assert.Equal(0, Step(6).CompareTo(map.Steps[1]));
 
         var table = new TableItem { Items = new Dictionary<int, int> { { 1, 10 }, { 4, 40 }, { 2, 20 } } };
         Assert.Equal(4, table.GetMaxKey());

@@ -41,6 +41,11 @@ namespace QuasaLio
 
             // Only the first resolved address is tried.
             IPEndPoint iPEndPoint = new IPEndPoint(iPHostEntry.AddressList[0], m_port);
+            // A socket that an earlier send closed can't connect again; a new one takes its place.
+            if (m_clientSocket.SafeHandle.IsClosed)
+            {
+                m_clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            }
             m_clientSocket.BeginConnect(iPEndPoint, Connected, null);
         }
 
@@ -49,7 +54,17 @@ namespace QuasaLio
         /// </summary>
         public void Connected(IAsyncResult iar)
         {
-            m_clientSocket.EndConnect(iar);
+            try
+            {
+                m_clientSocket.EndConnect(iar);
+            }
+            catch (SocketException e)
+            {
+                // The log server can't be reached: the message is dropped and the socket closed.
+                Debug.LogException(e);
+                m_clientSocket.Close();
+                return;
+            }
             this.LogWarning("================= connected finished");
             Send(m_sendMsg);
         }
