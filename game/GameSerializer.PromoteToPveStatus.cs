@@ -31,13 +31,12 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PromoteUnitRequest obj = value;
                         string val = source.ReadString();
                         // A null string leaves the existing TargetId untouched rather than
                         // clearing it.
                         if (val != null)
                         {
-                            obj.TargetId = val;
+                            value.TargetId = val;
                         }
                     }
                     continue;
@@ -49,11 +48,10 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PromoteUnitRequest obj = value;
                         string val = source.ReadString();
                         if (val != null)
                         {
-                            obj.SeedId = val;
+                            value.SeedId = val;
                         }
                     }
                     continue;
@@ -106,10 +104,9 @@ public sealed partial class GameSerializer : TypeModel
         List<Achievement> achievement = obj.Achievement;
         if (achievement != null)
         {
-            List<Achievement> list = achievement;
             // A repeated message field is written as one header plus one sub-item per element, not
             // as a packed block.
-            foreach (Achievement item in list)
+            foreach (Achievement item in achievement)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 var __tok = ProtoWriter.StartSubItem(item, dest);
@@ -120,12 +117,11 @@ public sealed partial class GameSerializer : TypeModel
         List<GalleryEntry> galleryEntry = obj.GalleryEntry;
         if (galleryEntry != null)
         {
-            List<GalleryEntry> list2 = galleryEntry;
-            foreach (GalleryEntry item2 in list2)
+            foreach (GalleryEntry item in galleryEntry)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-                var __tok = ProtoWriter.StartSubItem(item2, dest);
-                Write(item2, dest);
+                var __tok = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
                 ProtoWriter.EndSubItem(__tok, dest);
             }
         }
@@ -140,24 +136,22 @@ public sealed partial class GameSerializer : TypeModel
         List<PlayerQuestInfo> playerQuestInfo = obj.PlayerQuestInfo;
         if (playerQuestInfo != null)
         {
-            List<PlayerQuestInfo> list3 = playerQuestInfo;
-            foreach (PlayerQuestInfo item3 in list3)
+            foreach (PlayerQuestInfo item in playerQuestInfo)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-                var __tok = ProtoWriter.StartSubItem(item3, dest);
-                Write(item3, dest);
+                var __tok = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
                 ProtoWriter.EndSubItem(__tok, dest);
             }
         }
         List<Unit> changeUnits = obj.ChangeUnits;
         if (changeUnits != null)
         {
-            List<Unit> list4 = changeUnits;
-            foreach (Unit item4 in list4)
+            foreach (Unit item in changeUnits)
             {
                 ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-                var __tok = ProtoWriter.StartSubItem(item4, dest);
-                Write(item4, dest);
+                var __tok = ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
                 ProtoWriter.EndSubItem(__tok, dest);
             }
         }
@@ -185,18 +179,16 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PromoteUnitResponse obj = value;
                         // The current Unit is passed to Read, so a second occurrence of field 1
                         // merges into the same Unit instead of replacing it.
-                        Unit item = value.Unit;
                         var __tok = ProtoReader.StartSubItem(source);
-                        Unit unit = Read(item, source);
+                        Unit unit = Read(value.Unit, source);
                         ProtoReader.EndSubItem(__tok, source);
                         // Read of a sub-message returns an instance even for an empty body, so
                         // this assignment runs whenever the field is present.
                         if (unit != null)
                         {
-                            obj.Unit = unit;
+                            value.Unit = unit;
                         }
                         break;
                     }
@@ -208,13 +200,12 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<Achievement> list2;
                         // The list comes from the property and is replaced by a new local list
                         // only when the property is null.
-                        list2 = value.Achievement;
-                        if (list2 == null)
+                        List<Achievement> list = value.Achievement;
+                        if (list == null)
                         {
-                            list2 = new List<Achievement>();
+                            list = new List<Achievement>();
                         }
                         // Captures the field number so the do/while can consume every consecutive
                         // entry of field 2 in one pass. A different field number stops the loop
@@ -222,13 +213,12 @@ public sealed partial class GameSerializer : TypeModel
                         int num = source.FieldNumber;
                         do
                         {
-                            List<Achievement> list3 = list2;
                             var __tok = ProtoReader.StartSubItem(source);
                             // Null is passed, so each element is a new Achievement rather than a
                             // merge into an earlier one.
-                            Achievement item2 = Read((Achievement)null, source);
+                            Achievement item = Read((Achievement)null, source);
                             ProtoReader.EndSubItem(__tok, source);
-                            list3.Add(item2);
+                            list.Add(item);
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -241,8 +231,7 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<GalleryEntry> list;
-                        list = value.GalleryEntry;
+                        List<GalleryEntry> list = value.GalleryEntry;
                         if (list == null)
                         {
                             list = new List<GalleryEntry>();
@@ -250,11 +239,10 @@ public sealed partial class GameSerializer : TypeModel
                         int num = source.FieldNumber;
                         do
                         {
-                            List<GalleryEntry> list4 = list;
                             var __tok = ProtoReader.StartSubItem(source);
-                            GalleryEntry item3 = Read((GalleryEntry)null, source);
+                            GalleryEntry item = Read((GalleryEntry)null, source);
                             ProtoReader.EndSubItem(__tok, source);
-                            list4.Add(item3);
+                            list.Add(item);
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -267,14 +255,12 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PromoteUnitResponse obj2 = value;
-                        Inventory item4 = value.Inventory;
                         var __tok = ProtoReader.StartSubItem(source);
-                        Inventory inventory = Read(item4, source);
+                        Inventory inventory = Read(value.Inventory, source);
                         ProtoReader.EndSubItem(__tok, source);
                         if (inventory != null)
                         {
-                            obj2.Inventory = inventory;
+                            value.Inventory = inventory;
                         }
                         break;
                     }
@@ -286,20 +272,18 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<PlayerQuestInfo> list6;
-                        list6 = value.PlayerQuestInfo;
-                        if (list6 == null)
+                        List<PlayerQuestInfo> list = value.PlayerQuestInfo;
+                        if (list == null)
                         {
-                            list6 = new List<PlayerQuestInfo>();
+                            list = new List<PlayerQuestInfo>();
                         }
                         int num = source.FieldNumber;
                         do
                         {
-                            List<PlayerQuestInfo> list7 = list6;
                             var __tok = ProtoReader.StartSubItem(source);
-                            PlayerQuestInfo item5 = Read((PlayerQuestInfo)null, source);
+                            PlayerQuestInfo item = Read((PlayerQuestInfo)null, source);
                             ProtoReader.EndSubItem(__tok, source);
-                            list7.Add(item5);
+                            list.Add(item);
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -312,20 +296,18 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<Unit> list5;
-                        list5 = value.ChangeUnits;
-                        if (list5 == null)
+                        List<Unit> list = value.ChangeUnits;
+                        if (list == null)
                         {
-                            list5 = new List<Unit>();
+                            list = new List<Unit>();
                         }
                         int num = source.FieldNumber;
                         do
                         {
-                            List<Unit> list8 = list5;
                             var __tok = ProtoReader.StartSubItem(source);
-                            Unit item6 = Read((Unit)null, source);
+                            Unit item = Read((Unit)null, source);
                             ProtoReader.EndSubItem(__tok, source);
-                            list8.Add(item6);
+                            list.Add(item);
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -361,7 +343,7 @@ public sealed partial class GameSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PurchasedItem), obj.GetType());
         }
         string text = obj.Id;
-        if (text != null && !(text == ""))
+        if (text != null && text != "")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(text, dest);
@@ -392,11 +374,10 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PurchasedItem obj = value;
                         string val = source.ReadString();
                         if (val != null)
                         {
-                            obj.Id = val;
+                            value.Id = val;
                         }
                     }
                     continue;
@@ -457,8 +438,7 @@ public sealed partial class GameSerializer : TypeModel
         List<string> unitRarityPreview = obj.UnitRarityPreview;
         if (unitRarityPreview != null)
         {
-            List<string> list = unitRarityPreview;
-            foreach (string item in list)
+            foreach (string item in unitRarityPreview)
             {
                 // Each string is written under field 3 with a separate header, unpacked. A null
                 // element is passed straight to WriteString.
@@ -469,11 +449,10 @@ public sealed partial class GameSerializer : TypeModel
         List<string> runeRarityPreview = obj.RuneRarityPreview;
         if (runeRarityPreview != null)
         {
-            List<string> list2 = runeRarityPreview;
-            foreach (string item2 in list2)
+            foreach (string item in runeRarityPreview)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-                ProtoWriter.WriteString(item2, dest);
+                ProtoWriter.WriteString(item, dest);
             }
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -494,14 +473,12 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PVEAward obj = value;
-                        InventoryDelta item = value.InventoryDelta;
                         var __tok = ProtoReader.StartSubItem(source);
-                        InventoryDelta inventoryDelta = Read(item, source);
+                        InventoryDelta inventoryDelta = Read(value.InventoryDelta, source);
                         ProtoReader.EndSubItem(__tok, source);
                         if (inventoryDelta != null)
                         {
-                            obj.InventoryDelta = inventoryDelta;
+                            value.InventoryDelta = inventoryDelta;
                         }
                         break;
                     }
@@ -522,18 +499,17 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<string> list2;
-                        list2 = value.UnitRarityPreview;
-                        if (list2 == null)
+                        List<string> list = value.UnitRarityPreview;
+                        if (list == null)
                         {
-                            list2 = new List<string>();
+                            list = new List<string>();
                         }
                         int num = source.FieldNumber;
                         do
                         {
                             // Consecutive field 3 entries are appended in wire order, so the
                             // preview order is preserved.
-                            list2.Add(source.ReadString());
+                            list.Add(source.ReadString());
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -546,8 +522,7 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<string> list;
-                        list = value.RuneRarityPreview;
+                        List<string> list = value.RuneRarityPreview;
                         if (list == null)
                         {
                             list = new List<string>();
@@ -590,7 +565,7 @@ public sealed partial class GameSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PveAwardRequest), obj.GetType());
         }
         string text = obj.MapId;
-        if (text != null && !(text == ""))
+        if (text != null && text != "")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(text, dest);
@@ -619,11 +594,10 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PveAwardRequest obj = value;
                         string val = source.ReadString();
                         if (val != null)
                         {
-                            obj.MapId = val;
+                            value.MapId = val;
                         }
                     }
                     continue;
@@ -667,7 +641,7 @@ public sealed partial class GameSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(PVESquadRequest), obj.GetType());
         }
         string text = obj.MapId;
-        if (text != null && !(text == ""))
+        if (text != null && text != "")
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             ProtoWriter.WriteString(text, dest);
@@ -702,11 +676,10 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PVESquadRequest obj = value;
                         string val = source.ReadString();
                         if (val != null)
                         {
-                            obj.MapId = val;
+                            value.MapId = val;
                         }
                     }
                     continue;
@@ -769,8 +742,7 @@ public sealed partial class GameSerializer : TypeModel
         List<Unit> unit = obj.Unit;
         if (unit != null)
         {
-            List<Unit> list = unit;
-            foreach (Unit item in list)
+            foreach (Unit item in unit)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
                 var __tok = ProtoWriter.StartSubItem(item, dest);
@@ -781,15 +753,14 @@ public sealed partial class GameSerializer : TypeModel
         List<Protos.Difficulty> relativeDifficulty = obj.RelativeDifficulty;
         if (relativeDifficulty != null)
         {
-            List<Protos.Difficulty> list2 = relativeDifficulty;
-            foreach (Protos.Difficulty item2 in list2)
+            foreach (Protos.Difficulty item in relativeDifficulty)
             {
                 // Each difficulty is written unpacked, one Variant header per element.
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 // The enum is mapped explicitly to its wire number: EASYDIFFICULTY 0,
                 // MEDIUMDIFFICULTY 1, HARDDIFFICULTY 2. Renumbering the enum in code does not
                 // change the wire values.
-                switch (item2)
+                switch (item)
                 {
                     case Protos.Difficulty.EASYDIFFICULTY:
                         ProtoWriter.WriteInt32(0, dest);
@@ -803,7 +774,7 @@ public sealed partial class GameSerializer : TypeModel
                     default:
                         // A value outside the three known members throws rather than writing an
                         // arbitrary number.
-                        ProtoWriter.ThrowEnumException(dest, item2);
+                        ProtoWriter.ThrowEnumException(dest, item);
                         break;
                 }
             }
@@ -838,14 +809,12 @@ public sealed partial class GameSerializer : TypeModel
                         value = __val;
                     }
                     {
-                        PVESquadResponse obj = value;
-                        Squad item = value.Squad;
                         var __tok = ProtoReader.StartSubItem(source);
-                        Squad squad = Read(item, source);
+                        Squad squad = Read(value.Squad, source);
                         ProtoReader.EndSubItem(__tok, source);
                         if (squad != null)
                         {
-                            obj.Squad = squad;
+                            value.Squad = squad;
                         }
                         break;
                     }
@@ -857,20 +826,18 @@ public sealed partial class GameSerializer : TypeModel
                             ProtoReader.NoteObject(__val, source);
                             value = __val;
                         }
-                        List<Unit> list2;
-                        list2 = value.Unit;
-                        if (list2 == null)
+                        List<Unit> list = value.Unit;
+                        if (list == null)
                         {
-                            list2 = new List<Unit>();
+                            list = new List<Unit>();
                         }
                         int num = source.FieldNumber;
                         do
                         {
-                            List<Unit> list3 = list2;
                             var __tok = ProtoReader.StartSubItem(source);
-                            Unit item2 = Read((Unit)null, source);
+                            Unit item = Read((Unit)null, source);
                             ProtoReader.EndSubItem(__tok, source);
-                            list3.Add(item2);
+                            list.Add(item);
                         }
                         while (source.TryReadFieldHeader(num));
                         break;
@@ -885,15 +852,14 @@ public sealed partial class GameSerializer : TypeModel
                         }
                         // This field accepts both encodings of a repeated enum, because writers
                         // may send it either way.
-                        List<Protos.Difficulty> list5;
-                        list5 = value.RelativeDifficulty;
-                        if (list5 == null)
+                        List<Protos.Difficulty> list = value.RelativeDifficulty;
+                        if (list == null)
                         {
-                            list5 = new List<Protos.Difficulty>();
+                            list = new List<Protos.Difficulty>();
                         }
                         int num;
                         int raw;
-                        Protos.Difficulty item4 = default(Protos.Difficulty);
+                        Protos.Difficulty item = default(Protos.Difficulty);
                         // A non-String wire type means unpacked Variant entries. The do/while
                         // reads consecutive field 4 headers one value at a time.
                         if (source.WireType != WireType.String)
@@ -901,7 +867,6 @@ public sealed partial class GameSerializer : TypeModel
                             num = source.FieldNumber;
                             do
                             {
-                                List<Protos.Difficulty> list6 = list5;
                                 raw = source.ReadInt32();
                                 // The wire number maps back to the enum: 0 EASYDIFFICULTY, 1
                                 // MEDIUMDIFFICULTY, 2 HARDDIFFICULTY. Any other number throws, so an
@@ -909,19 +874,19 @@ public sealed partial class GameSerializer : TypeModel
                                 switch (raw)
                                 {
                                     case 0:
-                                        item4 = Protos.Difficulty.EASYDIFFICULTY;
+                                        item = Protos.Difficulty.EASYDIFFICULTY;
                                         break;
                                     case 1:
-                                        item4 = Protos.Difficulty.MEDIUMDIFFICULTY;
+                                        item = Protos.Difficulty.MEDIUMDIFFICULTY;
                                         break;
                                     case 2:
-                                        item4 = Protos.Difficulty.HARDDIFFICULTY;
+                                        item = Protos.Difficulty.HARDDIFFICULTY;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(Protos.Difficulty), raw);
                                         break;
                                 }
-                                list6.Add(item4);
+                                list.Add(item);
                             }
                             while (source.TryReadFieldHeader(num));
                         }
@@ -932,24 +897,23 @@ public sealed partial class GameSerializer : TypeModel
                             // adds nothing.
                             while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
-                                List<Protos.Difficulty> list7 = list5;
                                 raw = source.ReadInt32();
                                 switch (raw)
                                 {
                                     case 0:
-                                        item4 = Protos.Difficulty.EASYDIFFICULTY;
+                                        item = Protos.Difficulty.EASYDIFFICULTY;
                                         break;
                                     case 1:
-                                        item4 = Protos.Difficulty.MEDIUMDIFFICULTY;
+                                        item = Protos.Difficulty.MEDIUMDIFFICULTY;
                                         break;
                                     case 2:
-                                        item4 = Protos.Difficulty.HARDDIFFICULTY;
+                                        item = Protos.Difficulty.HARDDIFFICULTY;
                                         break;
                                     default:
                                         source.ThrowEnumException(typeof(Protos.Difficulty), raw);
                                         break;
                                 }
-                                list7.Add(item4);
+                                list.Add(item);
                             }
                             // EndSubItem must follow the loop to return the reader to the
                             // enclosing message.

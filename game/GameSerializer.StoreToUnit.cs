@@ -15,29 +15,25 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           switch(num) {
             case 1: { {
                 if(value == null) {Protos.StoreTransactionResponse value__ = new global::Protos.StoreTransactionResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.StoreTransactionResponse value_ = value;
                 // The current Inventory is handed to the nested Read, so repeated occurrences of
                 // field 1 merge into one object instead of keeping only the last.
-                global::Protos.Inventory recurseItem = value.Inventory;
                 // StartSubItem bounds the nested Read to the length-prefixed bytes of this field.
                 // EndSubItem checks that the nested Read consumed exactly those bytes before the
                 // outer loop continues.
                 var token__ = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                Protos.Inventory newItem = Read(recurseItem, source);
+                Protos.Inventory newItem = Read(value.Inventory, source);
                 global::ProtoBuf.ProtoReader.EndSubItem(token__, source);
                 // The property is only assigned when the nested Read produced an object, so an
                 // existing value is never cleared here.
-                if((object)newItem != null) { value_.Inventory = newItem;}
+                if(newItem != null) { value.Inventory = newItem;}
                 } break;
             }
             case 2: { {
                 if(value == null) {Protos.StoreTransactionResponse value__ = new global::Protos.StoreTransactionResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.StoreTransactionResponse value_ = value;
-                global::Protos.InventoryDelta recurseItem = value.PurchasedResult;
                 var token__ = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                Protos.InventoryDelta newItem = Read(recurseItem, source);
+                Protos.InventoryDelta newItem = Read(value.PurchasedResult, source);
                 global::ProtoBuf.ProtoReader.EndSubItem(token__, source);
-                if((object)newItem != null) { value_.PurchasedResult = newItem;}
+                if(newItem != null) { value.PurchasedResult = newItem;}
                 } break;
             }
             case 3: { {
@@ -84,12 +80,10 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
             }
             case 6: { {
                 if(value == null) {Protos.StoreTransactionResponse value__ = new global::Protos.StoreTransactionResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.StoreTransactionResponse value_ = value;
-                global::Protos.StoreItemRP recurseItem = value.RefreshStoreItemRP;
                 var token__ = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                Protos.StoreItemRP newItem = Read(recurseItem, source);
+                Protos.StoreItemRP newItem = Read(value.RefreshStoreItemRP, source);
                 global::ProtoBuf.ProtoReader.EndSubItem(token__, source);
-                if((object)newItem != null) { value_.RefreshStoreItemRP = newItem;}
+                if(newItem != null) { value.RefreshStoreItemRP = newItem;}
                 } break;
             }
             default: { if(value == null) {Protos.StoreTransactionResponse value__ = new global::Protos.StoreTransactionResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;} source.AppendExtensionData(value); } break;
@@ -120,7 +114,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         // A zero delta is not written. The reader then keeps the property's existing value, which
         // is 0 for a newly created Target.
         int tmp2__ = value.HealthDelta;
-        if (tmp2__ != (int)0) {
+        if (tmp2__ != 0) {
           // SignedVariant zigzag-encodes the value, so small negative deltas stay short. For
           // example, -1 is sent as 1 and 1 as 2, each in one byte. A plain varint would spend ten
           // bytes on any negative int.
@@ -128,25 +122,24 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp2__, __pb__dest);
         }
         int tmp3__ = value.PowerDelta;
-        if (tmp3__ != (int)0) {
+        if (tmp3__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.SignedVariant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp3__, __pb__dest);
         }
         int tmp4__ = value.InitiativeDelta;
-        if (tmp4__ != (int)0) {
+        if (tmp4__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.SignedVariant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp4__, __pb__dest);
         }
         int tmp5__ = value.HealthFactionDelta;
-        if (tmp5__ != (int)0) {
+        if (tmp5__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.SignedVariant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp5__, __pb__dest);
         }
         // Each rune is written with its own field-6 header, not as a packed block. This matches
         // the reader's do-while loop over repeated headers. An empty list writes nothing.
         if (value.Rune != null) {
-          scg::List<Protos.Rune> sequence = value.Rune;
-          foreach(var item in sequence) {
+          foreach(var item in value.Rune) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, __pb__dest);
             // StartSubItem reserves the length prefix for the nested message, and EndSubItem fills
             // it in. Both must stay paired around the nested Write.
@@ -171,40 +164,35 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           switch(num) {
             case 1: { {
                 if(value == null) {Protos.Target value__ = new global::Protos.Target(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.Target value_ = value;
                 string newItem = source.ReadString();
-                if((object)newItem != null) { value_.TargetUnitId = newItem;}
+                if(newItem != null) { value.TargetUnitId = newItem;}
                 } break;
             }
             case 2: { {
                 if(value == null) {Protos.Target value__ = new global::Protos.Target(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.Target value_ = value;
                 // The hint has to match the SignedVariant header the writer used for field 2.
                 // Without it the zigzag value would be read as a plain varint, so -1 would come
                 // back as 1.
                 source.Hint(global::ProtoBuf.WireType.SignedVariant);
-                value_.HealthDelta = source.ReadInt32();
+                value.HealthDelta = source.ReadInt32();
                 } break;
             }
             case 3: { {
                 if(value == null) {Protos.Target value__ = new global::Protos.Target(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.Target value_ = value;
                 source.Hint(global::ProtoBuf.WireType.SignedVariant);
-                value_.PowerDelta = source.ReadInt32();
+                value.PowerDelta = source.ReadInt32();
                 } break;
             }
             case 4: { {
                 if(value == null) {Protos.Target value__ = new global::Protos.Target(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.Target value_ = value;
                 source.Hint(global::ProtoBuf.WireType.SignedVariant);
-                value_.InitiativeDelta = source.ReadInt32();
+                value.InitiativeDelta = source.ReadInt32();
                 } break;
             }
             case 5: { {
                 if(value == null) {Protos.Target value__ = new global::Protos.Target(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.Target value_ = value;
                 source.Hint(global::ProtoBuf.WireType.SignedVariant);
-                value_.HealthFactionDelta = source.ReadInt32();
+                value.HealthFactionDelta = source.ReadInt32();
                 } break;
             }
             case 6: { {
@@ -246,10 +234,9 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         }
         }
         if (value.SeedId != null) {
-          scg::List<string> sequence = value.SeedId;
           // Every entry is written, including null or empty strings; unlike TargetId there is no
           // default check on list items. Element order is preserved on the wire.
-          foreach(var item in sequence) {
+          foreach(var item in value.SeedId) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, __pb__dest);
             global::ProtoBuf.ProtoWriter.WriteString(item, __pb__dest);
           }
@@ -266,9 +253,8 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           switch(num) {
             case 1: { {
                 if(value == null) {Protos.TrainUnitRequest value__ = new global::Protos.TrainUnitRequest(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.TrainUnitRequest value_ = value;
                 string newItem = source.ReadString();
-                if((object)newItem != null) { value_.TargetId = newItem;}
+                if(newItem != null) { value.TargetId = newItem;}
                 } break;
             }
             case 2: { {
@@ -309,8 +295,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           global::ProtoBuf.ProtoWriter.EndSubItem(token, __pb__dest);
         }
         if (value.Achievement != null) {
-          scg::List<Protos.Achievement> sequence = value.Achievement;
-          foreach(var item in sequence) {
+          foreach(var item in value.Achievement) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -318,8 +303,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           }
         }
         if (value.PlayerQuestInfo != null) {
-          scg::List<Protos.PlayerQuestInfo> sequence = value.PlayerQuestInfo;
-          foreach(var item in sequence) {
+          foreach(var item in value.PlayerQuestInfo) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -327,7 +311,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           }
         }
         int tmp5__ = value.TrainingXpMultiplierFactor;
-        if (tmp5__ != (int)0) {
+        if (tmp5__ != 0) {
           // Plain Variant encoding: a negative multiplier would take ten bytes on the wire, while
           // values from 0 to 127 take one.
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, __pb__dest);
@@ -340,8 +324,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           global::ProtoBuf.ProtoWriter.EndSubItem(token, __pb__dest);
         }
         if (value.ChangeUnits != null) {
-          scg::List<Protos.Unit> sequence = value.ChangeUnits;
-          foreach(var item in sequence) {
+          foreach(var item in value.ChangeUnits) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -361,14 +344,12 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           switch(num) {
             case 1: { {
                 if(value == null) {Protos.TrainUnitResponse value__ = new global::Protos.TrainUnitResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.TrainUnitResponse value_ = value;
-                global::Protos.Unit recurseItem = value.Unit;
                 var token__ = global::ProtoBuf.ProtoReader.StartSubItem(source);
                 // Passing the existing Unit merges a repeated field 1 into it, matching protobuf
                 // merge rules for singular message fields.
-                Protos.Unit newItem = Read(recurseItem, source);
+                Protos.Unit newItem = Read(value.Unit, source);
                 global::ProtoBuf.ProtoReader.EndSubItem(token__, source);
-                if((object)newItem != null) { value_.Unit = newItem;}
+                if(newItem != null) { value.Unit = newItem;}
                 } break;
             }
             case 2: { {
@@ -397,20 +378,17 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
             }
             case 4: { {
                 if(value == null) {Protos.TrainUnitResponse value__ = new global::Protos.TrainUnitResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.TrainUnitResponse value_ = value;
                 // This field is written as a plain Variant, so no SignedVariant hint is given
                 // here. If the writer's wire type changes, this read has to change with it.
-                value_.TrainingXpMultiplierFactor = source.ReadInt32();
+                value.TrainingXpMultiplierFactor = source.ReadInt32();
                 } break;
             }
             case 5: { {
                 if(value == null) {Protos.TrainUnitResponse value__ = new global::Protos.TrainUnitResponse(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
-                global::Protos.TrainUnitResponse value_ = value;
-                global::Protos.Inventory recurseItem = value.Inventory;
                 var token__ = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                Protos.Inventory newItem = Read(recurseItem, source);
+                Protos.Inventory newItem = Read(value.Inventory, source);
                 global::ProtoBuf.ProtoReader.EndSubItem(token__, source);
-                if((object)newItem != null) { value_.Inventory = newItem;}
+                if(newItem != null) { value.Inventory = newItem;}
                 } break;
             }
             case 6: { {
@@ -449,62 +427,62 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         // All numeric unit stats use plain Variant, so a negative value costs ten bytes. A zero
         // value is not sent at all, for example a level of 0 or no experience.
         int tmp2__ = value.DefinitionId;
-        if (tmp2__ != (int)0) {
+        if (tmp2__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp2__, __pb__dest);
         }
         int tmp3__ = value.Xp;
-        if (tmp3__ != (int)0) {
+        if (tmp3__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp3__, __pb__dest);
         }
         int tmp4__ = value.Level;
-        if (tmp4__ != (int)0) {
+        if (tmp4__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp4__, __pb__dest);
         }
         int tmp5__ = value.Power;
-        if (tmp5__ != (int)0) {
+        if (tmp5__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp5__, __pb__dest);
         }
         int tmp6__ = value.Health;
-        if (tmp6__ != (int)0) {
+        if (tmp6__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp6__, __pb__dest);
         }
         int tmp7__ = value.CurrentLevelXp;
-        if (tmp7__ != (int)0) {
+        if (tmp7__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp7__, __pb__dest);
         }
         int tmp8__ = value.NextLevelXp;
-        if (tmp8__ != (int)0) {
+        if (tmp8__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp8__, __pb__dest);
         }
         int tmp9__ = value.TrainingXp;
-        if (tmp9__ != (int)0) {
+        if (tmp9__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp9__, __pb__dest);
         }
         int tmp10__ = value.TrainingLevel;
-        if (tmp10__ != (int)0) {
+        if (tmp10__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp10__, __pb__dest);
         }
         int tmp11__ = value.TrainingCurrentLevelXp;
-        if (tmp11__ != (int)0) {
+        if (tmp11__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp11__, __pb__dest);
         }
         int tmp12__ = value.TrainingNextLevelXp;
-        if (tmp12__ != (int)0) {
+        if (tmp12__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp12__, __pb__dest);
         }
         int tmp13__ = value.BattleMaxHealth;
-        if (tmp13__ != (int)0) {
+        if (tmp13__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp13__, __pb__dest);
         }
@@ -515,27 +493,27 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           global::ProtoBuf.ProtoWriter.WriteBoolean(tmp14__, __pb__dest);
         }
         int tmp15__ = value.PreBonusXp;
-        if (tmp15__ != (int)0) {
+        if (tmp15__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp15__, __pb__dest);
         }
         int tmp16__ = value.PreBonusLevel;
-        if (tmp16__ != (int)0) {
+        if (tmp16__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp16__, __pb__dest);
         }
         int tmp17__ = value.PreBonusCurrentLevelXp;
-        if (tmp17__ != (int)0) {
+        if (tmp17__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp17__, __pb__dest);
         }
         int tmp18__ = value.PreBonusNextLevelXp;
-        if (tmp18__ != (int)0) {
+        if (tmp18__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp18__, __pb__dest);
         }
         int tmp19__ = value.UnlockedUnitSlot;
-        if (tmp19__ != (int)0) {
+        if (tmp19__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp19__, __pb__dest);
         }
@@ -563,17 +541,17 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         }
         }
         int tmp23__ = value.PowerFromSb;
-        if (tmp23__ != (int)0) {
+        if (tmp23__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp23__, __pb__dest);
         }
         int tmp24__ = value.HealthFromSb;
-        if (tmp24__ != (int)0) {
+        if (tmp24__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp24__, __pb__dest);
         }
         int tmp25__ = value.TrainingLevelFromSb;
-        if (tmp25__ != (int)0) {
+        if (tmp25__ != 0) {
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, __pb__dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(tmp25__, __pb__dest);
         }

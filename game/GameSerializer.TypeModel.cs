@@ -1,5 +1,3 @@
-using scg = global::System.Collections.Generic;
-
 public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
 
       /// <summary>
@@ -425,8 +423,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           global::ProtoBuf.ProtoWriter.EndSubItem(token, __pb__dest);
         }
         if (value.Achievement != null) {
-          scg::List<Protos.Achievement> sequence = value.Achievement;
-          foreach(var item in sequence) {
+          foreach(var item in value.Achievement) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -434,8 +431,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           }
         }
         if (value.GalleryEntry != null) {
-          scg::List<Protos.GalleryEntry> sequence = value.GalleryEntry;
-          foreach(var item in sequence) {
+          foreach(var item in value.GalleryEntry) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -443,8 +439,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           }
         }
         if (value.PlayerQuestInfo != null) {
-          scg::List<Protos.PlayerQuestInfo> sequence = value.PlayerQuestInfo;
-          foreach(var item in sequence) {
+          foreach(var item in value.PlayerQuestInfo) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, __pb__dest);
             var token = global::ProtoBuf.ProtoWriter.StartSubItem(item, __pb__dest);
             Write(item, __pb__dest);
@@ -470,7 +465,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         while ((num = source.ReadFieldHeader()) > 0) {
           if(value == null) {Protos.Unit value__ = new global::Protos.Unit(); global::ProtoBuf.ProtoReader.NoteObject(value__, source); value = value__;}
           switch(num) {
-            case 1: { string newItem = source.ReadString(); if((object)newItem != null) { value.Id = newItem;} } break;
+            case 1: { string newItem = source.ReadString(); if(newItem != null) { value.Id = newItem;} } break;
             case 2: value.DefinitionId = source.ReadInt32(); break;
             case 3: value.Xp = source.ReadInt32(); break;
             case 4: value.Level = source.ReadInt32(); break;
@@ -489,13 +484,13 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
             case 17: value.PreBonusCurrentLevelXp = source.ReadInt32(); break;
             case 18: value.PreBonusNextLevelXp = source.ReadInt32(); break;
             case 19: value.UnlockedUnitSlot = source.ReadInt32(); break;
-            case 20: { string newItem = source.ReadString(); if((object)newItem != null) { value.Slot1UnitId = newItem;} } break;
-            case 21: { string newItem = source.ReadString(); if((object)newItem != null) { value.Slot2UnitId = newItem;} } break;
-            case 22: { string newItem = source.ReadString(); if((object)newItem != null) { value.Slot3UnitId = newItem;} } break;
+            case 20: { string newItem = source.ReadString(); if(newItem != null) { value.Slot1UnitId = newItem;} } break;
+            case 21: { string newItem = source.ReadString(); if(newItem != null) { value.Slot2UnitId = newItem;} } break;
+            case 22: { string newItem = source.ReadString(); if(newItem != null) { value.Slot3UnitId = newItem;} } break;
             case 23: value.PowerFromSb = source.ReadInt32(); break;
             case 24: value.HealthFromSb = source.ReadInt32(); break;
             case 25: value.TrainingLevelFromSb = source.ReadInt32(); break;
-            case 26: { string newItem = source.ReadString(); if((object)newItem != null) { value.MasterUnitId = newItem;} } break;
+            case 26: { string newItem = source.ReadString(); if(newItem != null) { value.MasterUnitId = newItem;} } break;
             default: source.AppendExtensionData(value); break;
           }
         }
