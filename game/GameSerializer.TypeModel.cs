@@ -34,7 +34,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
         typeof(Protos.BuySquadSlotRequest),
         typeof(Protos.BuySquadSlotResponse),
         typeof(Protos.ChooseHeroRequest),
-        typeof(Protos.ChosseHeroResponse),
+        typeof(Protos.ChooseHeroResponse),
         typeof(Protos.ClaimAchievementRequest),
         typeof(Protos.ClaimLadderBoardRankRewardRequest),
         typeof(Protos.ClaimLadderBoardRankRewardResponse),
@@ -154,7 +154,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           case 26: Write((Protos.BuySquadSlotRequest)value, dest); return;
           case 27: Write((Protos.BuySquadSlotResponse)value, dest); return;
           case 28: Write((Protos.ChooseHeroRequest)value, dest); return;
-          case 29: Write((Protos.ChosseHeroResponse)value, dest); return;
+          case 29: Write((Protos.ChooseHeroResponse)value, dest); return;
           case 30: Write((Protos.ClaimAchievementRequest)value, dest); return;
           case 31: Write((Protos.ClaimLadderBoardRankRewardRequest)value, dest); return;
           case 32: Write((Protos.ClaimLadderBoardRankRewardResponse)value, dest); return;
@@ -272,7 +272,7 @@ public sealed partial class GameSerializer : global::ProtoBuf.Meta.TypeModel {
           case 26: return Read((Protos.BuySquadSlotRequest)value, source);
           case 27: return Read((Protos.BuySquadSlotResponse)value, source);
           case 28: return Read((Protos.ChooseHeroRequest)value, source);
-          case 29: return Read((Protos.ChosseHeroResponse)value, source);
+          case 29: return Read((Protos.ChooseHeroResponse)value, source);
           case 30: return Read((Protos.ClaimAchievementRequest)value, source);
           case 31: return Read((Protos.ClaimLadderBoardRankRewardRequest)value, source);
           case 32: return Read((Protos.ClaimLadderBoardRankRewardResponse)value, source);

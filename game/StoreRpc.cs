@@ -21,16 +21,15 @@ public sealed class StoreRpc
     {
         // The request is fully written and copied out before the stream is closed. The task
         // therefore holds its own byte array and no open stream.
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
         // ToArray copies only the written bytes. A closed MemoryStream still allows ToArray, but
         // copying first keeps the order obviously correct.
-        byte[] data = _s.ToArray();
-        _s.Close();
+        byte[] data = stream.ToArray();
+        stream.Close();
         // The service and method strings pick the server handler, so they must match the server's
         // names exactly. Renaming this C# method does not change them.
-        StoreResponseTask task = new StoreResponseTask("StoreRpc", "GetStore", data);
-        return task;
+        return new StoreResponseTask("StoreRpc", "GetStore", data);
     }
 
     /// <summary>
@@ -39,12 +38,11 @@ public sealed class StoreRpc
     /// </summary>
     public static StoreTransactionResponseTask BuyItem(StoreTransactionRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        StoreTransactionResponseTask task = new StoreTransactionResponseTask("StoreRpc", "BuyItem", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new StoreTransactionResponseTask("StoreRpc", "BuyItem", data);
     }
 
     /// <summary>
@@ -53,22 +51,20 @@ public sealed class StoreRpc
     /// </summary>
     public static RefreshTransactionResponseTask RefreshStamina(RefreshTransactionRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        RefreshTransactionResponseTask task = new RefreshTransactionResponseTask("StoreRpc", "RefreshStamina", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new RefreshTransactionResponseTask("StoreRpc", "RefreshStamina", data);
     }
 
     public static RefreshTransactionResponseTask RefreshEnergy(RefreshTransactionRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        RefreshTransactionResponseTask task = new RefreshTransactionResponseTask("StoreRpc", "RefreshEnergy", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new RefreshTransactionResponseTask("StoreRpc", "RefreshEnergy", data);
     }
 
     /// <summary>
@@ -77,12 +73,11 @@ public sealed class StoreRpc
     /// </summary>
     public static BuySquadSlotResponseTask BuySquadSlot(BuySquadSlotRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        BuySquadSlotResponseTask task = new BuySquadSlotResponseTask("StoreRpc", "BuySquadSlot", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new BuySquadSlotResponseTask("StoreRpc", "BuySquadSlot", data);
     }
 
     /// <summary>
@@ -91,12 +86,11 @@ public sealed class StoreRpc
     /// </summary>
     public static StoreTransactionResponseTask MakeMeRich(StoreRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        StoreTransactionResponseTask task = new StoreTransactionResponseTask("StoreRpc", "MakeMeRich", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new StoreTransactionResponseTask("StoreRpc", "MakeMeRich", data);
     }
 
     /// <summary>
@@ -105,12 +99,11 @@ public sealed class StoreRpc
     /// </summary>
     public static BillingOrderResponseTask GetBillingOrder(BillingOrderRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        BillingOrderResponseTask task = new BillingOrderResponseTask("StoreRpc", "GetBillingOrder", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new BillingOrderResponseTask("StoreRpc", "GetBillingOrder", data);
     }
 
     /// <summary>
@@ -119,12 +112,11 @@ public sealed class StoreRpc
     /// </summary>
     public static QueryBillingOrderResponseTask QueryBillingOrderStatus(QueryBillingOrderRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        QueryBillingOrderResponseTask task = new QueryBillingOrderResponseTask("StoreRpc", "QueryBillingOrderStatus", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new QueryBillingOrderResponseTask("StoreRpc", "QueryBillingOrderStatus", data);
     }
 
 
@@ -160,11 +152,11 @@ public sealed class StoreRpc
                     // The flag is set before decoding, so a second read never decodes again, even
                     // if the first decode produced null.
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
+                    MemoryStream stream = new MemoryStream(ResultBytes);
                     // The target type is passed explicitly and cast back. A reply of another
                     // message type fails here or decodes into the wrong fields.
-                    result = (StoreResponse)new GameSerializer().Deserialize(_s, null, typeof(StoreResponse));
-                    _s.Close();
+                    result = (StoreResponse)new GameSerializer().Deserialize(stream, null, typeof(StoreResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -232,9 +224,9 @@ public sealed class StoreRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (StoreTransactionResponse)new GameSerializer().Deserialize(_s, null, typeof(StoreTransactionResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (StoreTransactionResponse)new GameSerializer().Deserialize(stream, null, typeof(StoreTransactionResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -292,9 +284,9 @@ public sealed class StoreRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (RefreshTransactionResponse)new GameSerializer().Deserialize(_s, null, typeof(RefreshTransactionResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (RefreshTransactionResponse)new GameSerializer().Deserialize(stream, null, typeof(RefreshTransactionResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -350,9 +342,9 @@ public sealed class StoreRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (BuySquadSlotResponse)new GameSerializer().Deserialize(_s, null, typeof(BuySquadSlotResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (BuySquadSlotResponse)new GameSerializer().Deserialize(stream, null, typeof(BuySquadSlotResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -409,9 +401,9 @@ public sealed class StoreRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (BillingOrderResponse)new GameSerializer().Deserialize(_s, null, typeof(BillingOrderResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (BillingOrderResponse)new GameSerializer().Deserialize(stream, null, typeof(BillingOrderResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -468,9 +460,9 @@ public sealed class StoreRpc
                 {
                     // Once this flag is set, ResultBytes is not read again by this property.
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (QueryBillingOrderResponse)new GameSerializer().Deserialize(_s, null, typeof(QueryBillingOrderResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (QueryBillingOrderResponse)new GameSerializer().Deserialize(stream, null, typeof(QueryBillingOrderResponse));
+                    stream.Close();
                 }
                 
                 return result;

@@ -21,14 +21,13 @@ public sealed class UnitRpc
     {
         // The serialize, copy, then close order gives the task a standalone byte array. Nothing in
         // the task points back at this stream.
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
         // The service name "UnitRpc" and the method name together route the call on the server.
         // Both strings must match the server exactly.
-        GetRunesResponseTask task = new GetRunesResponseTask("UnitRpc", "GetRunes", data);
-        return task;
+        return new GetRunesResponseTask("UnitRpc", "GetRunes", data);
     }
 
     /// <summary>
@@ -37,12 +36,11 @@ public sealed class UnitRpc
     /// </summary>
     public static ApplyRunesResponseTask ApplyRunes(ApplyRunesRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        ApplyRunesResponseTask task = new ApplyRunesResponseTask("UnitRpc", "ApplyRunes", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new ApplyRunesResponseTask("UnitRpc", "ApplyRunes", data);
     }
 
     /// <summary>
@@ -51,12 +49,11 @@ public sealed class UnitRpc
     /// </summary>
     public static GetRosterResponseTask GetRoster(GetRosterRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        GetRosterResponseTask task = new GetRosterResponseTask("UnitRpc", "GetRoster", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new GetRosterResponseTask("UnitRpc", "GetRoster", data);
     }
 
     /// <summary>
@@ -64,12 +61,11 @@ public sealed class UnitRpc
     /// </summary>
     public static UpdateSquadResponseTask UpdateSquad(UpdateSquadRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        UpdateSquadResponseTask task = new UpdateSquadResponseTask("UnitRpc", "UpdateSquad", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new UpdateSquadResponseTask("UnitRpc", "UpdateSquad", data);
     }
 
     /// <summary>
@@ -77,12 +73,11 @@ public sealed class UnitRpc
     /// </summary>
     public static TrainUnitResponseTask TrainUnit(TrainUnitRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        TrainUnitResponseTask task = new TrainUnitResponseTask("UnitRpc", "TrainUnit", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new TrainUnitResponseTask("UnitRpc", "TrainUnit", data);
     }
 
     /// <summary>
@@ -90,12 +85,11 @@ public sealed class UnitRpc
     /// </summary>
     public static PromoteUnitResponseTask PromoteUnit(PromoteUnitRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        PromoteUnitResponseTask task = new PromoteUnitResponseTask("UnitRpc", "PromoteUnit", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new PromoteUnitResponseTask("UnitRpc", "PromoteUnit", data);
     }
 
     /// <summary>
@@ -104,12 +98,11 @@ public sealed class UnitRpc
     /// </summary>
     public static GetRunesResponseTask GrantAllRunes(GetRunesRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        GetRunesResponseTask task = new GetRunesResponseTask("UnitRpc", "GrantAllRunes", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new GetRunesResponseTask("UnitRpc", "GrantAllRunes", data);
     }
 
     /// <summary>
@@ -117,12 +110,11 @@ public sealed class UnitRpc
     /// </summary>
     public static GetRosterResponseTask GrantAllUnits(GetRosterRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        GetRosterResponseTask task = new GetRosterResponseTask("UnitRpc", "GrantAllUnits", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new GetRosterResponseTask("UnitRpc", "GrantAllUnits", data);
     }
 
     /// <summary>
@@ -131,12 +123,11 @@ public sealed class UnitRpc
     /// </summary>
     public static GetRosterResponseTask IncreaseSquadLevel(IncreaseSquadLevelRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        GetRosterResponseTask task = new GetRosterResponseTask("UnitRpc", "IncreaseSquadLevel", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new GetRosterResponseTask("UnitRpc", "IncreaseSquadLevel", data);
     }
 
     /// <summary>
@@ -144,12 +135,11 @@ public sealed class UnitRpc
     /// </summary>
     public static UnlockSlotResponseTask UnlockSlot(UnlockSlotRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        UnlockSlotResponseTask task = new UnlockSlotResponseTask("UnitRpc", "UnlockSlot", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new UnlockSlotResponseTask("UnitRpc", "UnlockSlot", data);
     }
 
     /// <summary>
@@ -157,28 +147,23 @@ public sealed class UnitRpc
     /// </summary>
     public static SoulBindingResponseTask SoulBinding(SoulBindingRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        SoulBindingResponseTask task = new SoulBindingResponseTask("UnitRpc", "SoulBinding", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new SoulBindingResponseTask("UnitRpc", "SoulBinding", data);
     }
 
     /// <summary>
-    /// The request type is ChooseHeroRequest, while the task and reply types are spelled
-    /// ChosseHero. The wire method string is "ChooseHero".
+    /// Sends a ChooseHeroRequest under the "ChooseHero" method name.
     /// </summary>
-    public static ChosseHeroResponseTask ChooseHero(ChooseHeroRequest request)
+    public static ChooseHeroResponseTask ChooseHero(ChooseHeroRequest request)
     {
-        MemoryStream _s =  new MemoryStream();
-        new GameSerializer().Serialize(_s, request);
-        byte[] data = _s.ToArray();
-        _s.Close();
-        // Only the string "ChooseHero" goes over the wire. The ChosseHero type names stay on the
-        // client side.
-        ChosseHeroResponseTask task = new ChosseHeroResponseTask("UnitRpc", "ChooseHero", data);
-        return task;
+        MemoryStream stream = new MemoryStream();
+        new GameSerializer().Serialize(stream, request);
+        byte[] data = stream.ToArray();
+        stream.Close();
+        return new ChooseHeroResponseTask("UnitRpc", "ChooseHero", data);
     }
 
 
@@ -208,11 +193,11 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
+                    MemoryStream stream = new MemoryStream(ResultBytes);
                     // The type passed to Deserialize and the cast must name the same message type,
                     // or the cast throws.
-                    result = (GetRunesResponse)new GameSerializer().Deserialize(_s, null, typeof(GetRunesResponse));
-                    _s.Close();
+                    result = (GetRunesResponse)new GameSerializer().Deserialize(stream, null, typeof(GetRunesResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -276,9 +261,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (ApplyRunesResponse)new GameSerializer().Deserialize(_s, null, typeof(ApplyRunesResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (ApplyRunesResponse)new GameSerializer().Deserialize(stream, null, typeof(ApplyRunesResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -336,9 +321,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (GetRosterResponse)new GameSerializer().Deserialize(_s, null, typeof(GetRosterResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (GetRosterResponse)new GameSerializer().Deserialize(stream, null, typeof(GetRosterResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -393,9 +378,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (UpdateSquadResponse)new GameSerializer().Deserialize(_s, null, typeof(UpdateSquadResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (UpdateSquadResponse)new GameSerializer().Deserialize(stream, null, typeof(UpdateSquadResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -450,9 +435,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (TrainUnitResponse)new GameSerializer().Deserialize(_s, null, typeof(TrainUnitResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (TrainUnitResponse)new GameSerializer().Deserialize(stream, null, typeof(TrainUnitResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -507,9 +492,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (PromoteUnitResponse)new GameSerializer().Deserialize(_s, null, typeof(PromoteUnitResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (PromoteUnitResponse)new GameSerializer().Deserialize(stream, null, typeof(PromoteUnitResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -564,9 +549,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (UnlockSlotResponse)new GameSerializer().Deserialize(_s, null, typeof(UnlockSlotResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (UnlockSlotResponse)new GameSerializer().Deserialize(stream, null, typeof(UnlockSlotResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -621,9 +606,9 @@ public sealed class UnitRpc
                 if (!cached)
                 {
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    result = (SoulBindingResponse)new GameSerializer().Deserialize(_s, null, typeof(SoulBindingResponse));
-                    _s.Close();
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    result = (SoulBindingResponse)new GameSerializer().Deserialize(stream, null, typeof(SoulBindingResponse));
+                    stream.Close();
                 }
                 
                 return result;
@@ -657,22 +642,21 @@ public sealed class UnitRpc
 
 
     /// <summary>
-    /// Pending task for the "ChooseHero" method. The type name is spelled ChosseHero to match its
-    /// reply type.
+    /// Pending task for the "ChooseHero" method.
     /// </summary>
-    public sealed class ChosseHeroResponseTask : TaskBase
+    public sealed class ChooseHeroResponseTask : TaskBase
     {
-        private ChosseHeroResponse result = null;
+        private ChooseHeroResponse result = null;
         private bool cached = false;
-        public ChosseHeroResponseTask(string serviceName, string methodName, byte[] serializedPayload) : base(serviceName, methodName, serializedPayload)
+        public ChooseHeroResponseTask(string serviceName, string methodName, byte[] serializedPayload) : base(serviceName, methodName, serializedPayload)
         {
         }
 
-        public event Action<ChosseHeroResponseTask> Succeeded;
-        public event Action<ChosseHeroResponseTask> Failed;
-        public event Action<ChosseHeroResponseTask> Completed;
+        public event Action<ChooseHeroResponseTask> Succeeded;
+        public event Action<ChooseHeroResponseTask> Failed;
+        public event Action<ChooseHeroResponseTask> Completed;
         
-        public ChosseHeroResponse Result
+        public ChooseHeroResponse Result
         {
             get
             {
@@ -681,11 +665,11 @@ public sealed class UnitRpc
                     // The flag is set before decoding, so Result never parses the bytes a second
                     // time.
                     cached = true;
-                    MemoryStream _s = new MemoryStream(ResultBytes);
-                    // This decodes into ChosseHeroResponse. The server must send that message type
+                    MemoryStream stream = new MemoryStream(ResultBytes);
+                    // This decodes into ChooseHeroResponse. The server must send that message type
                     // for the "ChooseHero" method.
-                    result = (ChosseHeroResponse)new GameSerializer().Deserialize(_s, null, typeof(ChosseHeroResponse));
-                    _s.Close();
+                    result = (ChooseHeroResponse)new GameSerializer().Deserialize(stream, null, typeof(ChooseHeroResponse));
+                    stream.Close();
                 }
                 
                 return result;

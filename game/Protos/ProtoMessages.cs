@@ -238,8 +238,8 @@ namespace Protos
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
 	
-	[global::ProtoBuf.ProtoContract(Name="ChosseHeroResponse")]
-	public partial class ChosseHeroResponse : global::ProtoBuf.IExtensible
+	[global::ProtoBuf.ProtoContract(Name="ChooseHeroResponse")]
+	public partial class ChooseHeroResponse : global::ProtoBuf.IExtensible
 	{
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
