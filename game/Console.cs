@@ -353,7 +353,7 @@ public class Console : MonoBehaviour, ILoggable, IInitializable, IResettable
 			return;
 		}
 
-		string logColor = logType.ToString ();
+		string logTypeName = logType.ToString ();
 
 		switch (logType) 
 		{
@@ -362,13 +362,13 @@ public class Console : MonoBehaviour, ILoggable, IInitializable, IResettable
 		case LogType.Exception:
 			// Severity name is taken from the LogType enum, and the stack trace is appended
 			// outside the colored span.
-			AddLine("<color=red>"+logColor+": " + logString+ "</color> \nStackTrace:\n"+ stackTrace);
+			AddLine("<color=red>"+logTypeName+": " + logString+ "</color> \nStackTrace:\n"+ stackTrace);
 			break;
 		case LogType.Log:
 			AddLine(logString);
 			break;
 		case LogType.Warning:
-			AddLine ("<color=orange>" + logColor +": " + logString + "</color>");
+			AddLine ("<color=orange>" + logTypeName +": " + logString + "</color>");
 			break;
 		}
 	}

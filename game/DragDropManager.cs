@@ -91,7 +91,7 @@ public class DragDropManager : MonoBehaviour
 
     public void RegisterDragObj( string name, iGUIElement ele, Action _onDragBegin = null, Action<Vector3> _onDragMove = null, Action<iGUIElement> _onDragEnd = null )
     {
-        DragDropObj dragDrobObj = new DragDropObj
+        DragDropObj dragDropObj = new DragDropObj
         {
             obj = ele,
             onDragBegin = _onDragBegin,
@@ -99,7 +99,7 @@ public class DragDropManager : MonoBehaviour
             onDragEnd = _onDragEnd,
         };
         // Dictionary.Add throws on a duplicate name; unregister first to replace an entry.
-        _dragObjDict.Add( name, dragDrobObj );
+        _dragObjDict.Add( name, dragDropObj );
     }
 
     public void UnregisterDragableObject( string name )

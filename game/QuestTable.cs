@@ -444,12 +444,12 @@ public class PveRewardMapStep : System.IComparable
 	{
 		try
 		{
-			PveRewardMapStep temp1 = obj as PveRewardMapStep;
-			if (this.StarCount > temp1.StarCount)
+			PveRewardMapStep other = obj as PveRewardMapStep;
+			if (this.StarCount > other.StarCount)
 			{
 				return 1;
 			}
-			else if (this.StarCount < temp1.StarCount)
+			else if (this.StarCount < other.StarCount)
 			{
 				return -1;
 			}
